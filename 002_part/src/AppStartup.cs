@@ -9,7 +9,7 @@ using System.Windows.Forms;
 public static class AppStartup
 {
     public static MainForm mainForm;
-    public static bool CheckForUpdates = bool.Parse(ConfigurationManager.AppSettings["CheckForUpdates"] ?? bool.FalseString);
+    public static readonly bool CheckForUpdates = bool.Parse(ConfigurationManager.AppSettings["CheckForUpdates"] ?? bool.FalseString);
 
     [STAThread]
     public static void Main(string[] args)
