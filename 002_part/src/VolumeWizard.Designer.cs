@@ -226,8 +226,8 @@ public sealed class VolumeWizard : Form
                 MessageBox.Show(exception.Message);
                 return;
             }
-            if (this.IsOnLastInputPage()) {
-                this.ApplySettings();
+            if (this.IsOnLastInputPage() && !this.ApplySettings()) {
+                return;
             }
             if ((this.pageTabs.SelectedIndex + 1) == this.pageTabs.TabCount) {
                 this.Close();

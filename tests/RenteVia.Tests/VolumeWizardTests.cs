@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -31,6 +32,20 @@ public class VolumeWizardTests : IDisposable
     private static void Click(VolumeWizard wizard, string button)
     {
         Field<Button>(wizard, button).PerformClick();
+    }
+
+    private static void AnswerNo(Action action)
+    {
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                Application.OpenForms.Cast<Form>().Single(form => form.Modal).DialogResult = DialogResult.No;
+            };
+            timer.Start();
+            action();
+        }
     }
 
     private static string Refusal(VolumeWizard wizard, string rule)
@@ -72,6 +87,11 @@ public class VolumeWizardTests : IDisposable
         Click(wizard, "buttonNext");
         Field<ComboBox>(wizard, "comboKeySize").SelectedValue = 128;
         Field<TextBox>(wizard, "textBlockSize").Text = "32";
+        Field<CheckBox>(wizard, "checkSeparateConfig").Checked = true;
+        Field<TextBox>(wizard, "textConfigFile").Text = Path.Combine(this.location, "separate.config");
+        AnswerNo(() => Click(wizard, "buttonNext"));
+        Assert.Same(Field<TabPage>(wizard, "tabOptions"), Field<TabControl>(wizard, "pageTabs").SelectedTab);
+        Field<CheckBox>(wizard, "checkSeparateConfig").Checked = false;
         Click(wizard, "buttonNext");
 
         string folder = Path.Combine(this.location, "vault" + StringTable.act(-1655282001));
