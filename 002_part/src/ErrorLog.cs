@@ -10,18 +10,13 @@ public static class ErrorLog
     private static readonly string LogFile = Path.Combine(
         Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "RenteVia", "RenteVia.log");
 
-    public static void bgk(string text)
+    public static void Write(string text)
     {
         Directory.CreateDirectory(Path.GetDirectoryName(LogFile));
         File.AppendAllText(LogFile, DateTime.Now.ToString("s") + " " + text + Environment.NewLine);
     }
 
-    public static string vk(string location, string name)
-    {
-        return Path.Combine(location, name);
-    }
-
-    public static void bgg(string message)
+    public static void ShowMessage(string message)
     {
         MessageBox.Show(message);
     }

@@ -101,7 +101,7 @@ public sealed class VolumeWizard : Form
             this.InitializePages();
         }
         catch (Exception exception) {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -237,7 +237,7 @@ public sealed class VolumeWizard : Form
             }
         }
         catch (Exception outerException) {
-            ErrorLog.bgk(outerException.ToString());
+            ErrorLog.Write(outerException.ToString());
             MessageBox.Show(outerException.Message);
         }
         finally {
@@ -258,7 +258,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -271,7 +271,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -325,12 +325,12 @@ public sealed class VolumeWizard : Form
                 }
                 catch (Exception exception)
                 {
-                    ErrorLog.bgk(exception.ToString());
+                    ErrorLog.Write(exception.ToString());
                 }
             }
             catch (Exception outerException)
             {
-                ErrorLog.bgk(outerException.ToString());
+                ErrorLog.Write(outerException.ToString());
                 throw outerException;
             }
             finally
@@ -355,7 +355,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -368,7 +368,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -381,7 +381,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -410,7 +410,7 @@ public sealed class VolumeWizard : Form
             {
                 folderName = this.textName.Text + StringTable.act(-1655282001);
             }
-            this.labelTargetPath.Text = ErrorLog.vk(location, folderName);
+            this.labelTargetPath.Text = Path.Combine(location, folderName);
         }
         try
         {
@@ -507,7 +507,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -529,7 +529,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -543,7 +543,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -560,7 +560,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -573,7 +573,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -616,7 +616,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -632,12 +632,12 @@ public sealed class VolumeWizard : Form
             if (!FileBrowserForm.bfc())
             {
                 this.checkExtendedMode.Checked = false;
-                ErrorLog.bgg(Messages.akv());
+                ErrorLog.ShowMessage(Messages.akv());
             }
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -650,7 +650,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }
@@ -663,7 +663,7 @@ public sealed class VolumeWizard : Form
         }
         catch (Exception exception)
         {
-            ErrorLog.bgk(exception.ToString());
+            ErrorLog.Write(exception.ToString());
             MessageBox.Show(exception.Message);
         }
     }

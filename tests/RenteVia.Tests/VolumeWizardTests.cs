@@ -215,7 +215,7 @@ public class VolumeWizardTests : IDisposable
     public void ErrorsAreAppendedToTheLog()
     {
         string text = Guid.NewGuid().ToString();
-        ErrorLog.bgk(text);
+        ErrorLog.Write(text);
 
         string log = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "RenteVia", "RenteVia.log");
         Assert.Contains(text, File.ReadAllText(log));
