@@ -10,58 +10,58 @@ using System.Linq;
 /// </summary>
 public class ViewController
 {
-    public static readonly DataTable abl = KeySizes();
-    public const string abg = "volume.config";
-    public int abm = 256;
-    public int abn = 4096;
-    public bool aby;
-    public byte[] abu;
-    public byte[] abv;
+    public static readonly DataTable KeySizeTable = KeySizes();
+    public const string ConfigFileName = "volume.config";
+    public int KeySize = 256;
+    public int BlockSize = 4096;
+    public bool Extended;
+    public byte[] Key;
+    public byte[] PasswordKey;
     public byte[] Salt;
 
-    public void aca(bool extended)
+    public void SetExtended(bool extended)
     {
-        this.aby = extended;
+        this.Extended = extended;
     }
 
-    public void aca(byte[] salt)
+    public void SetSalt(byte[] salt)
     {
         this.Salt = salt;
     }
 
-    public void aca(string path)
+    public void Save(string path)
     {
         File.WriteAllLines(path, new[]
         {
-            "KeySize=" + this.abm,
-            "BlockSize=" + this.abn,
-            "Extended=" + this.aby,
-            "Key=" + Convert.ToBase64String(this.abu),
-            "PasswordKey=" + Convert.ToBase64String(this.abv),
+            "KeySize=" + this.KeySize,
+            "BlockSize=" + this.BlockSize,
+            "Extended=" + this.Extended,
+            "Key=" + Convert.ToBase64String(this.Key),
+            "PasswordKey=" + Convert.ToBase64String(this.PasswordKey),
             "Salt=" + Convert.ToBase64String(this.Salt),
         });
     }
 
-    public static bool acb(string folder)
+    public static bool ExistsIn(string folder)
     {
-        return File.Exists(Path.Combine(folder, abg));
+        return File.Exists(Path.Combine(folder, ConfigFileName));
     }
 
     /// <summary>
     /// Reads a config file; throws when it is not one.
     /// </summary>
-    public static ViewController bgz(string file)
+    public static ViewController Load(string file)
     {
         Dictionary<string, string> values = File.ReadAllLines(file)
             .Select(line => line.Split(new[] { '=' }, 2))
             .ToDictionary(pair => pair[0], pair => pair[1]);
         return new ViewController
         {
-            abm = int.Parse(values["KeySize"]),
-            abn = int.Parse(values["BlockSize"]),
-            aby = bool.Parse(values["Extended"]),
-            abu = Convert.FromBase64String(values["Key"]),
-            abv = Convert.FromBase64String(values["PasswordKey"]),
+            KeySize = int.Parse(values["KeySize"]),
+            BlockSize = int.Parse(values["BlockSize"]),
+            Extended = bool.Parse(values["Extended"]),
+            Key = Convert.FromBase64String(values["Key"]),
+            PasswordKey = Convert.FromBase64String(values["PasswordKey"]),
             Salt = Convert.FromBase64String(values["Salt"]),
         };
     }

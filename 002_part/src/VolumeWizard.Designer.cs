@@ -138,7 +138,7 @@ public sealed class VolumeWizard : Form
     {
         this.UpdateTargetPath();
         this.UpdateNavigation();
-        this.comboKeySize.DataSource = new BindingSource(ViewController.abl, null);
+        this.comboKeySize.DataSource = new BindingSource(ViewController.KeySizeTable, null);
         this.comboKeySize.DisplayMember = StringTable.act(-1655282043);
         this.comboKeySize.ValueMember = StringTable.act(-1655281991);
         this.comboKeySize.SelectedValue = 0x100;
@@ -279,7 +279,7 @@ public sealed class VolumeWizard : Form
     private bool ApplySettings()
     {
         this.QuickFormat = true;
-        this.TargetPath = this.labelTargetPath.Text + Path.DirectorySeparatorChar + ViewController.abg;
+        this.TargetPath = this.labelTargetPath.Text + Path.DirectorySeparatorChar + ViewController.ConfigFileName;
         if (this.ShowsOptions())
         {
             this.QuickFormat = this.checkQuickFormat.Checked;
@@ -303,22 +303,22 @@ public sealed class VolumeWizard : Form
             ViewController controller = new ViewController();
             if (this.ShowsOptions())
             {
-                controller.abm = int.Parse(this.comboKeySize.SelectedValue.ToString());
-                controller.abn = int.Parse(this.textBlockSize.Text);
-                controller.aca(this.checkExtendedMode.Checked);
+                controller.KeySize = int.Parse(this.comboKeySize.SelectedValue.ToString());
+                controller.BlockSize = int.Parse(this.textBlockSize.Text);
+                controller.SetExtended(this.checkExtendedMode.Checked);
             }
             else
             {
-                controller.aca(FileBrowserForm.bfc());
+                controller.SetExtended(FileBrowserForm.bfc());
             }
-            AppStartup.mainForm.Cipher = new CipherContext(controller.abm, controller.abn, controller.aby, this.QuickFormat);
+            AppStartup.mainForm.Cipher = new CipherContext(controller.KeySize, controller.BlockSize, controller.Extended, this.QuickFormat);
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                controller.abu = AppStartup.mainForm.Cipher.so();
-                controller.abv = AppStartup.mainForm.Cipher.bfn(this.textPassword.Text);
-                controller.aca(AppStartup.mainForm.Cipher.Salt);
-                controller.aca(this.TargetPath);
+                controller.Key = AppStartup.mainForm.Cipher.so();
+                controller.PasswordKey = AppStartup.mainForm.Cipher.bfn(this.textPassword.Text);
+                controller.SetSalt(AppStartup.mainForm.Cipher.Salt);
+                controller.Save(this.TargetPath);
                 try
                 {
                     File.WriteAllText(this.labelTargetPath.Text + Path.DirectorySeparatorChar + StringTable.act(-1655281023), Messages.alz());
@@ -445,7 +445,7 @@ public sealed class VolumeWizard : Form
                 throw new Exception(Messages.agh());
             }
         }
-        if (this.IsOpenMode() && !ViewController.acb(this.labelTargetPath.Text))
+        if (this.IsOpenMode() && !ViewController.ExistsIn(this.labelTargetPath.Text))
         {
             if (!AppStartup.CheckForUpdates || this.IsCreateMode() || (this.IsOnLastInputPage() && (!this.checkSeparateConfig.Checked || !File.Exists(this.textConfigFile.Text))))
             {
@@ -488,7 +488,7 @@ public sealed class VolumeWizard : Form
                 }
                 if (this.IsOpenMode())
                 {
-                    ViewController.bgz(this.textConfigFile.Text);
+                    ViewController.Load(this.textConfigFile.Text);
                 }
                 else if (this.IsCreateMode())
                 {

@@ -75,7 +75,7 @@ public class VolumeWizardTests : IDisposable
 
     private void WriteConfig()
     {
-        new ViewController { abu = new byte[16], abv = new byte[16], Salt = new byte[16] }.aca(Path.Combine(this.location, ViewController.abg));
+        new ViewController { Key = new byte[16], PasswordKey = new byte[16], Salt = new byte[16] }.Save(Path.Combine(this.location, ViewController.ConfigFileName));
     }
 
     [Fact]
@@ -99,12 +99,12 @@ public class VolumeWizardTests : IDisposable
         Assert.Equal(folder, wizard.SavedLocation);
         Assert.Equal("Secret1!", wizard.SavedPassword);
         Assert.True(File.Exists(Path.Combine(folder, StringTable.act(-1655281023))));
-        ViewController config = ViewController.bgz(Path.Combine(folder, ViewController.abg));
+        ViewController config = ViewController.Load(Path.Combine(folder, ViewController.ConfigFileName));
         CipherContext cipher = AppStartup.mainForm.Cipher;
-        Assert.Equal(new object[] { 128, 32, false }, new object[] { config.abm, config.abn, config.aby });
+        Assert.Equal(new object[] { 128, 32, false }, new object[] { config.KeySize, config.BlockSize, config.Extended });
         Assert.Equal(cipher.Salt, config.Salt);
-        Assert.Equal(16, config.abu.Length);
-        Assert.Equal(cipher.bfn("Secret1!"), config.abv);
+        Assert.Equal(16, config.Key.Length);
+        Assert.Equal(cipher.bfn("Secret1!"), config.PasswordKey);
         wizard.Close();
     }
 
@@ -117,8 +117,8 @@ public class VolumeWizardTests : IDisposable
         Click(wizard, "buttonNext");
 
         Assert.Same(Field<TabPage>(wizard, "tabFinish"), Field<TabControl>(wizard, "pageTabs").SelectedTab);
-        ViewController config = ViewController.bgz(Path.Combine(wizard.SavedLocation, ViewController.abg));
-        Assert.Equal(new[] { 256, 4096 }, new[] { config.abm, config.abn });
+        ViewController config = ViewController.Load(Path.Combine(wizard.SavedLocation, ViewController.ConfigFileName));
+        Assert.Equal(new[] { 256, 4096 }, new[] { config.KeySize, config.BlockSize });
         wizard.Close();
     }
 
@@ -137,7 +137,7 @@ public class VolumeWizardTests : IDisposable
 
         Assert.True(wizard.IsDisposed);
         Assert.Equal(this.location, wizard.SavedLocation);
-        Assert.Equal(Path.Combine(this.location, ViewController.abg), wizard.TargetPath);
+        Assert.Equal(Path.Combine(this.location, ViewController.ConfigFileName), wizard.TargetPath);
         Assert.True(wizard.QuickFormat);
         Assert.False(wizard.HiddenVolume);
     }
@@ -156,7 +156,7 @@ public class VolumeWizardTests : IDisposable
 
         Assert.True(wizard.IsDisposed);
         Assert.Equal(this.location, wizard.SavedLocation);
-        Assert.Equal(Path.Combine(this.location, ViewController.abg), wizard.TargetPath);
+        Assert.Equal(Path.Combine(this.location, ViewController.ConfigFileName), wizard.TargetPath);
     }
 
     [Fact]
