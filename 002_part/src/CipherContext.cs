@@ -15,12 +15,12 @@ public class CipherContext
         this.keySize = keySize;
     }
 
-    public byte[] so()
+    public byte[] CreateKey()
     {
         return RandomBytes(this.keySize / 8);
     }
 
-    public byte[] bfn(string password)
+    public byte[] DerivePasswordKey(string password)
     {
         using (Rfc2898DeriveBytes derived = new Rfc2898DeriveBytes(password, this.Salt, Iterations))
         {

@@ -8,7 +8,7 @@ public class PageTabControl : TabControl
 {
     private bool tabsVisible = true;
 
-    public void ame(bool visible)
+    public void SetTabsVisible(bool visible)
     {
         this.tabsVisible = visible;
         this.PerformLayout();

@@ -16,12 +16,12 @@ public static class PasswordStrength
         new StrengthResult("Very strong", Color.LimeGreen),
     };
 
-    public static string xk()
+    public static string LongestText()
     {
-        return Ratings.Select(r => r.wv).OrderByDescending(t => t.Length).First();
+        return Ratings.Select(r => r.Text).OrderByDescending(t => t.Length).First();
     }
 
-    public static StrengthResult xk(string password)
+    public static StrengthResult Rate(string password)
     {
         int kinds = new[] { password.Any(char.IsLower), password.Any(char.IsUpper), password.Any(char.IsDigit),
                             password.Any(c => !char.IsLetterOrDigit(c)) }.Count(k => k);
@@ -32,12 +32,12 @@ public static class PasswordStrength
 
 public class StrengthResult
 {
-    public readonly string wv;
-    public readonly Color ww;
+    public readonly string Text;
+    public readonly Color Color;
 
     public StrengthResult(string text, Color color)
     {
-        this.wv = text;
-        this.ww = color;
+        this.Text = text;
+        this.Color = color;
     }
 }

@@ -97,7 +97,7 @@ public sealed class VolumeWizard : Form
         try {
             this.InitializeComponent();
             IsRunning = true;
-            this.labelStrength.MinimumSize = TextRenderer.MeasureText(PasswordStrength.xk(), this.labelStrength.Font);
+            this.labelStrength.MinimumSize = TextRenderer.MeasureText(PasswordStrength.LongestText(), this.labelStrength.Font);
             this.InitializePages();
         }
         catch (Exception exception) {
@@ -315,8 +315,8 @@ public sealed class VolumeWizard : Form
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                controller.Key = AppStartup.mainForm.Cipher.so();
-                controller.PasswordKey = AppStartup.mainForm.Cipher.bfn(this.textPassword.Text);
+                controller.Key = AppStartup.mainForm.Cipher.CreateKey();
+                controller.PasswordKey = AppStartup.mainForm.Cipher.DerivePasswordKey(this.textPassword.Text);
                 controller.SetSalt(AppStartup.mainForm.Cipher.Salt);
                 controller.Save(this.TargetPath);
                 try
@@ -670,9 +670,9 @@ public sealed class VolumeWizard : Form
 
     private void OnPasswordTextChanged(object sender, EventArgs e)
     {
-        StrengthResult strength = PasswordStrength.xk(this.textPassword.Text);
-        this.labelStrength.Text = strength.wv;
-        this.labelStrength.BackColor = strength.ww;
+        StrengthResult strength = PasswordStrength.Rate(this.textPassword.Text);
+        this.labelStrength.Text = strength.Text;
+        this.labelStrength.BackColor = strength.Color;
     }
 
     protected override void Dispose(bool disposing)
@@ -830,7 +830,7 @@ public sealed class VolumeWizard : Form
         resources.ApplyResources(this.pageTabs, StringTable.act(-1655281803));
         this.pageTabs.Name = StringTable.act(-1655281803);
         this.pageTabs.SelectedIndex = 0;
-        this.pageTabs.ame(false);
+        this.pageTabs.SetTabsVisible(false);
         this.pageTabs.TabStop = false;
         this.pageTabs.SelectedIndexChanged += new EventHandler(this.OnPageChanged);
         this.tabLocation.BackColor = Color.White;

@@ -104,7 +104,7 @@ public class VolumeWizardTests : IDisposable
         Assert.Equal(new object[] { 128, 32, false }, new object[] { config.KeySize, config.BlockSize, config.Extended });
         Assert.Equal(cipher.Salt, config.Salt);
         Assert.Equal(16, config.Key.Length);
-        Assert.Equal(cipher.bfn("Secret1!"), config.PasswordKey);
+        Assert.Equal(cipher.DerivePasswordKey("Secret1!"), config.PasswordKey);
         wizard.Close();
     }
 
@@ -207,8 +207,8 @@ public class VolumeWizardTests : IDisposable
     [Fact]
     public void AStrongerPasswordRatesHigher()
     {
-        Assert.Equal(Color.IndianRed, PasswordStrength.xk("abc").ww);
-        Assert.Equal(Color.LimeGreen, PasswordStrength.xk("Correct-Horse-9").ww);
+        Assert.Equal(Color.IndianRed, PasswordStrength.Rate("abc").Color);
+        Assert.Equal(Color.LimeGreen, PasswordStrength.Rate("Correct-Horse-9").Color);
     }
 
     [Fact]
