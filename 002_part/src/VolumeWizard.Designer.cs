@@ -141,7 +141,7 @@ public sealed class VolumeWizard : Form
         this.comboKeySize.DataSource = new BindingSource(ViewController.KeySizeTable, null);
         this.comboKeySize.DisplayMember = StringTable.act(-1655282043);
         this.comboKeySize.ValueMember = StringTable.act(-1655281991);
-        this.comboKeySize.SelectedValue = 0x100;
+        this.comboKeySize.SelectedValue = 256;
         if (FileBrowserForm.bfc())
         {
             this.checkExtendedMode.Checked = true;
@@ -476,7 +476,7 @@ public sealed class VolumeWizard : Form
     {
         if (this.ShowsOptions())
         {
-            if ((int.Parse(this.textBlockSize.Text) % 0x10) > 0)
+            if ((int.Parse(this.textBlockSize.Text) % 16) > 0)
             {
                 throw new Exception(Messages.afk());
             }
